@@ -10,12 +10,13 @@ namespace Connect.Localization
             new ResourceManager(typeof(TranslationHandler).Namespace + ".LocalizedStrings", Assembly.GetExecutingAssembly());
 
         /// <summary>
-        /// Currently returns its input unchanged; the comment argument and the resource manager are
-        /// not used.
+        /// Returns the translation for the calling thread's UI culture, or the string itself where
+        /// the resources hold none. The comment is not used here; it is read from the source by
+        /// LocalizedStringsLocator.
         /// </summary>
         public static string Translate(this string nonLocalizedString, string comment = "")
         {
-            return nonLocalizedString;
+            return _resourceManger.GetString(nonLocalizedString) ?? nonLocalizedString;
         }
     }
 }

@@ -44,5 +44,26 @@ namespace Connect.Localization.Tests
             LocalizationSystem.LoadCulture("Spanish");
             Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
         }
+
+        [Fact]
+        public void TranslateFollowsTheCurrentCulture()
+        {
+            LocalizationSystem.LoadCulture("German");
+            Assert.Equal("Französisch", "French".Translate());
+            Assert.Equal("Russisch", (string)new LocalizedString("Russian"));
+            Assert.Equal("Not in the resources", "Not in the resources".Translate());
+            LocalizationSystem.LoadCulture("English");
+            Assert.Equal("French", "French".Translate());
+            Assert.Equal("Russian", new LocalizedString("Russian").ToString());
+        }
+
+        [Fact]
+        public void LanguagesPresentAreTheTranslatedNamesOfTheShippedResourceFiles()
+        {
+            LocalizationSystem.LoadCulture("English");
+            Assert.Equal(new[] { "English", "French", "German", "Russian" }, LanguageUtil.GetAllLanguagesThatArePresentFromResourceFiles().OrderBy(name => name));
+            LocalizationSystem.LoadCulture("French");
+            Assert.Equal(new[] { "Allemand", "Anglais", "Français", "Russe" }, LanguageUtil.GetAllLanguagesThatArePresentFromResourceFiles().OrderBy(name => name));
+        }
     }
 }
