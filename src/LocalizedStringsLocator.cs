@@ -38,8 +38,8 @@ namespace Connect.Localization
         public Dictionary<string, string> FindAllStringsAndCommentsThatAreTranslatedInOneCsFile(string pathToTheCsFile)
         {
             var dict = new Dictionary<string, string>();
-            var fileContect = _fileHandler.ReadAllText(pathToTheCsFile);
-            var matches = _localizedStringLocatorRegex.Matches(fileContect);
+            var fileContent = _fileHandler.ReadAllText(pathToTheCsFile);
+            var matches = _localizedStringLocatorRegex.Matches(fileContent);
             foreach (Match m in matches)
             {
                 var before = m.Groups[GROUP_NAME_BEFORE].Value;

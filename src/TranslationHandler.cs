@@ -6,7 +6,7 @@ namespace Connect.Localization
 {
     public static class TranslationHandler
     {
-        private static readonly ResourceManager _resourceManger =
+        private static readonly ResourceManager _resourceManager =
             new ResourceManager(typeof(TranslationHandler).Namespace + ".LocalizedStrings", Assembly.GetExecutingAssembly());
 
         /// <summary>
@@ -16,7 +16,7 @@ namespace Connect.Localization
         /// </summary>
         public static string Translate(this string nonLocalizedString, string comment = "")
         {
-            return _resourceManger.GetString(nonLocalizedString) ?? nonLocalizedString;
+            return _resourceManager.GetString(nonLocalizedString) ?? nonLocalizedString;
         }
     }
 }
