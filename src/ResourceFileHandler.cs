@@ -64,7 +64,7 @@ namespace Connect.Localization
         /// </summary>
         private IEnumerable<string> FindLanguageShortcuts(string fileName)
         {
-            var splittedFileName = fileName.Split('.', '.');
+            var splittedFileName = fileName.Split('.');
             if (splittedFileName.Length > 2)
             {
                 yield return splittedFileName[1];
